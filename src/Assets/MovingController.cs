@@ -1,0 +1,26 @@
+using UnityEngine;
+
+public partial class CharlieMoved : MonoBehaviour
+{
+    public float SpeedMov = 1;
+
+    void Start()
+    {
+        anim = GetComponent<Animator>();
+    }
+
+    void Update()
+    {
+        y = Input.GetAxis("Horizontal");
+        anim.SetFloat("SpeedX", x);
+        anim.SetFloat("SpeedY", y);
+
+    }
+    public void ImDown()
+    {
+
+        anim.SetBool("Grounded", false);
+        anim.SetBool("jump", false);
+    }
+
+}
