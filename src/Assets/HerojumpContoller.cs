@@ -4,6 +4,10 @@ public partial class CharlieMoved1 : MonoBehaviour
 {
     public float SpeedMov = 1;
     public float JumpForce = 1;
+    public Rigidbody rb;
+    Animator anim;
+    bool CanJump;
+    float x, y;
     void Start()
     {
         CanJump = false;

@@ -3,6 +3,8 @@ using UnityEngine;
 public partial class CharlieMoved : MonoBehaviour
 {
     public float SpeedMov = 1;
+    Animator anim;
+    float x, y;
 
     void Start()
     {

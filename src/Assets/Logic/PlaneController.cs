@@ -5,6 +5,9 @@ public partial class PlaneController : MonoBehaviour
     int listJug=9;
     int listRing=30;
     int distJug=-5;
+    public GameObject Jug, Ring;
+    int distRing;
+    int i;
     
     
     void Start()

@@ -5,6 +5,10 @@ public partial class TigerLogic : MonoBehaviour
     public float SpeedMov = 1;
     public float JumpForce = 1;
     public int life = 4;
+    public Rigidbody rb;
+    HudController hudController;
+    bool CanJump;
+    float x, y;
     void Start()
     {
         CanJump = false;
