@@ -104,7 +104,6 @@ public class MonoBehaviour : Component
 {
     static HashSet<GameObject> started = new();
     static HashSet<(Collider, Collider)> touching = new();
-    // One frame as Unity runs it.
     public static void Frame()
     {
         foreach (var o in scene.ToList())
